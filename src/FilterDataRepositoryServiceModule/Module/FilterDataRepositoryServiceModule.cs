@@ -1,6 +1,8 @@
 using System;
 using IXVANOR.Cam.GenericCamUI.Contracts;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 using Prism.Modularity;
 
 namespace IXVANOR.Cam.GenericCamUI.FilterDataRepositoryServiceModule.Module

@@ -1,0 +1,7 @@
+namespace IXVANOR.Cam.GenericCamUI.Constants
+{
+    public static class StringConstants
+    {
+        public const string FilterDataXmlDirectory = "FilterDataXmlDirectory";
+    }
+}
