@@ -36,9 +36,7 @@ namespace IXVANOR.Cam.GenericCamUI.FilterDataRepositoryServiceModule
 
                 try
                 {
-                    List<ClassType> toolClassTypes =
-                        ToolSearchDefinitionReader.GetDefinitions(filterDataXmlDirectory);
-                    return toolClassTypes;
+                    return ToolSearchDefinitionReader.GetDefinitions(filterDataXmlDirectory);
                 }
                 catch (Exception ex)
                 {
